@@ -782,6 +782,7 @@ namespace MilitaryTrailer
                         STlist.Add("NULL");
                         STlist.Add("NULL");
                     }
+                    V2.Items = new List<object>(STlist);
 
                 }
                 catch (Exception ex)
@@ -808,7 +809,7 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
-                        World.CreateVehicle(RequestModel(VehicleFullName), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
@@ -841,7 +842,7 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
-                        World.CreateVehicle(RequestModel(VehicleFullName), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);

@@ -518,6 +518,7 @@ namespace MilitaryTrailer
                         STlist.Add("NULL");
                         STlist.Add("NULL");
                     }
+                    V2.Items = new List<object>(STlist);
                 }
                 catch (Exception E)
                 {
@@ -547,7 +548,7 @@ namespace MilitaryTrailer
                     {
                         Game.Player.Money = Game.Player.Money - (int)M;
 
-                        World.CreateVehicle(RequestModel(man), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
  
@@ -583,7 +584,7 @@ namespace MilitaryTrailer
                     {
                         Game.Player.Money = Game.Player.Money - (int)M;
 
-                        World.CreateVehicle(RequestModel(man), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
 

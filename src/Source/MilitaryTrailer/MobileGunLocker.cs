@@ -2,14 +2,12 @@ using GTA;
 using GTA.Math;
 using GTA.Native;
 using LemonUI;
-using LemonUI.Scaleform;
 using LemonUI.Menus;
 using iFruitAddon2;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using LemonUI.Extensions;
 using HKHModHelperNew;
 
 namespace MilitaryTrailer

@@ -1,5 +1,5 @@
 using System;
-using LANNOVIKModHelperNew;
+using HKHModHelperNew;
 using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
@@ -602,7 +602,7 @@ namespace MilitaryTrailer
             #endregion
 
             List<object> LogList = new List<object>();
-            string[] logFile = System.IO.File.ReadAllLines(@"scripts/LANNOVIKModHelper/AllVehicles.ini");
+            string[] logFile = System.IO.File.ReadAllLines(@"scripts/HKHModHelper/AllVehicles.ini");
 
 
             foreach (string line in logFile)
@@ -610,7 +610,7 @@ namespace MilitaryTrailer
                 LogList.Add(line);
             }
 
-            LoadIniFile(@"scripts/LANNOVIKModHelper/AllVehicles.ini");
+            LoadIniFile(@"scripts/HKHModHelper/AllVehicles.ini");
             List<object> VehicleParamlist = new List<object>();
             VehicleParamlist.Add("None");
             VehicleParamlist.Add("Super");
@@ -815,7 +815,7 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)VehiclePriceValue;
-                        World.CreateVehicle(RequestModel(VehicleFullName), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
 
                     }
@@ -854,7 +854,7 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)VehiclePriceValue;
-                        World.CreateVehicle(RequestModel(VehicleFullName), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                         UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
 
                     }
