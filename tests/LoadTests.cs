@@ -1,4 +1,5 @@
 using Xunit;
+using static MilitaryTrader.Tests.ConsoleGame;
 
 namespace MilitaryTrader.Tests
 {
@@ -7,7 +8,7 @@ namespace MilitaryTrader.Tests
         [Fact]
         public void GameCreatesTheFourScriptsWhichGreetAndPutTheirBlipsOnTheMap()
         {
-            string output = ConsoleGame.Play("status");
+            string output = Play("status");
 
             foreach (string script in new[] { "MilitaryTraderScript", "Second_Trader", "MobileTrader", "MobileGunLocker" })
             {
@@ -19,9 +20,18 @@ namespace MilitaryTrader.Tests
             Assert.Equal(2, Count(output, "blip \"First Military Trader\" AmmuNation Blue at (1713.17, 3229, 41.45)"));
         }
 
-        static int Count(string text, string part)
+        [Theory]
+        [InlineData("goto 1713.17 3229 41.45")]
+        [InlineData("goto -947.125 -3446.45 14")]
+        public void ShutDownRemovesTheBlipsTheTraderAndHisInsurgent(string atTrader)
         {
-            return text.Split(new[] { part }, System.StringSplitOptions.None).Length - 1;
+            string output = Play(atTrader, "wait 1", "status", "quit");
+            string left = output.Substring(output.IndexOf("[game] scripts aborted"));
+
+            Assert.Contains("ped -67533719", output);
+            Assert.DoesNotContain("ped ", left);
+            Assert.DoesNotContain("vehicle ", left);
+            Assert.DoesNotContain("blip ", left);
         }
     }
 }
