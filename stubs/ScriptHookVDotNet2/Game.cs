@@ -87,11 +87,12 @@ namespace GTA
             return (int)hash;
         }
 
-        internal static string NameOf(long hash, Type names1, Type names2 = null)
+        // A hash's name: its member in one of the enums, else the name it was generated from, else the number.
+        internal static string NameOf(long hash, params Type[] enums)
         {
-            foreach (Type type in new[] { names1, names2 })
+            foreach (Type type in enums)
             {
-                if (type != null && Enum.IsDefined(type, unchecked((uint)hash)))
+                if (Enum.IsDefined(type, unchecked((uint)hash)))
                 {
                     return Enum.GetName(type, unchecked((uint)hash));
                 }
