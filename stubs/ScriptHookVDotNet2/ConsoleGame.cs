@@ -49,7 +49,7 @@ namespace GTA
             }
             RunTick();
             string line;
-            while ((line = Game.Input.ReadLine()) != null && line.Trim() != "quit")
+            while ((line = Console.In.ReadLine()) != null && line.Trim() != "quit")
             {
                 try
                 {

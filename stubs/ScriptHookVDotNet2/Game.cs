@@ -2,7 +2,6 @@
 // the controls pressed this tick and the game's keyboard, as the console game keeps them.
 using System;
 using System.Collections.Generic;
-using System.IO;
 
 namespace GTA
 {
@@ -49,7 +48,6 @@ namespace GTA
 
         public static Player Player { get; } = new Player(new Ped(new Model("player_zero"), new Math.Vector3(-813f, 179f, 72f)));
         public static int GameTime { get; private set; }
-        internal static TextReader Input = Console.In;
 
         public static bool IsControlJustPressed(int index, Control control)
         {
@@ -66,7 +64,7 @@ namespace GTA
         // The game's on-screen keyboard: the player types the next line.
         public static string GetUserInput(int maxLength)
         {
-            string text = Input.ReadLine() ?? "";
+            string text = Console.In.ReadLine() ?? "";
             return text.Length > maxLength ? text.Substring(0, maxLength) : text;
         }
 
