@@ -18,7 +18,7 @@ namespace MilitaryTrader.Tests
         {
             string[] status = Statuses(AtMenu(script, player.Concat(new[] { "money 1001", "key Enter", "key Down Down Down Down Enter", "status" }).ToArray()));
 
-            Assert.Contains("[notify] Agent 14: 1 star = $200\n[notify] Agent 14: 2 star = $1,000\n[notify] Agent 14: 3 star = $10,000\n"
+            Assert.Contains("[notify] Agent 14: 1 star = $200\n[notify] Agent 14: 2 star = $2,500\n[notify] Agent 14: 3 star = $10,000\n"
                 + "[notify] Agent 14: 4 star = $100,000\n[notify] Agent 14: 5 star = $3,000,000", status[0]);
             Assert.Contains("[notify] Agent 14: Here you go , i hope it fits", status[0]);
             Assert.Contains(" money 1 wanted 0 health 100 ", status[1]);
@@ -43,7 +43,7 @@ namespace MilitaryTrader.Tests
                 "you do not have enought money to purchase a parachute!",
                 "you do not have enought money to clear your wanted level!"
             }, refusals);
-            Assert.Contains(" money 200 wanted 1 health 200 armour 0 invincible False\n  weapons: ; in hand: nothing", output);
+            Assert.Contains(" money 200 wanted 1 health 100 armour 0 invincible False\n  weapons: ; in hand: nothing", output);
         }
 
         [Theory]
@@ -64,20 +64,20 @@ namespace MilitaryTrader.Tests
             Assert.Equal(new[] { "Here you go , i hope it fits", "Here you go , i hope this works" }
                 .Concat(Enumerable.Repeat(new[] { "you do not have enought money to clear your wanted level!", "Fine i'll do it , deverting the cops to a new target" }, 5)
                 .SelectMany(pair => pair)), answers);
-            Assert.Contains(" money 1 wanted 0 health 200 armour 500 invincible False\n  weapons: Parachute (1); in hand: Parachute (1)", output);
+            Assert.Contains(" money 1 wanted 0 health 100 armour 500 invincible False\n  weapons: Parachute (1); in hand: Parachute (1)", output);
         }
 
         [Theory]
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
-        public void InvulnerabilityAndOffRadarLast1440Ticks(string script)
+        public void InvulnerabilityAndOffRadarLastTwoMinutesOfGameTime(string script)
         {
             string[] status = Statuses(AtMenu(script, player.Concat(new[] { "money 1500001", "key Down Down Enter", "key Down Enter", "wanted 3",
-                "wait 1436", "status", "wait 1", "status", "wait 1", "status", "wait 1", "wanted 3", "wait 1", "status" }).ToArray()));
+                "wait 1197", "status", "wait 1", "status", "wait 1", "status", "wait 1", "wanted 3", "wait 1", "status" }).ToArray()));
 
-            Assert.Contains(" money 1 wanted 0 health 200 armour 0 invincible True", status[1]);
+            Assert.Contains(" money 1 wanted 0 health 100 armour 0 invincible True", status[1]);
             Assert.Contains("[notify] Agent 14: ok thats it, invunrability has worn off", status[1]);
-            Assert.Contains(" wanted 0 health 200 armour 0 invincible False", status[2]);
+            Assert.Contains(" wanted 0 health 100 armour 0 invincible False", status[2]);
             Assert.DoesNotContain("back on the radar", status[2]);
             Assert.Contains("[notify] Agent 14: ok thats it, you are back on the radar", status[3]);
             Assert.Contains(" wanted 3 ", status[4]);

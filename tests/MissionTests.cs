@@ -25,11 +25,12 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
-        public void ArmedTargetsFightWithin100MetresAndPay100000And250000(string script)
+        public void ArmedTargetsFightOnceWithin100MetresAndPay100000And250000(string script)
         {
-            string[] status = Statuses(AtMenu(script, "key Enter", "key Enter", "key Down Enter", "goto -1715.58 -117.9 57.94", "wait 1", "status",
-                "goto -1715.58 -120.9 57.94", "wait 1", "status", "kill", "wait 1", "status",
-                "key Down Enter", "goto -0.17 -210 45.94", "wait 1", "status", "kill", "wait 1", "status"));
+            string output = AtMenu(script, "key Enter", "key Enter", "key Down Enter", "goto -1715.58 -117.9 57.94", "wait 1", "status",
+                "goto -1715.58 -120.9 57.94", "wait 5", "status", "kill", "wait 1", "status",
+                "key Down Enter", "goto -0.17 -210 45.94", "wait 5", "status", "kill", "wait 1", "status");
+            string[] status = Statuses(output);
 
             Assert.Contains("[notify] Agent 14: OK i got an easy target, $100000 pay out", status[0]);
             Assert.Contains("ped -1111799518 at (-1715.58, -219.9, 57.94) task wander alive True weapons: SMG (9999)", status[1]);
@@ -40,6 +41,7 @@ namespace MilitaryTrader.Tests
             Assert.Contains("[notify] Agent 14: OK i got an medium target, $250000 pay out", status[3]);
             Assert.Contains("ped 1825562762 at (-0.17, -303.9, 45.94) task fight player alive True weapons: CombatMGMk2 (999999)", status[4]);
             Assert.Contains(" money 350000 ", status[5]);
+            Assert.Equal(2, Count(output, "you found the target"));
         }
     }
 }

@@ -28,6 +28,23 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
+        public void InsurgentPickupApcSeaSparrowAndAnnihilatorTakeTheirListedPrices(string script)
+        {
+            string[] status = Statuses(AtMenu(script, "key Up Enter", "key Down Enter", "money 645001", "key Enter", "status",
+                "money 2325001", "key Up Up Up Enter", "status", "key Back", "key Down Enter", "money 1815001", "key Up Up Up Enter", "status",
+                "money 1825001", "key Down Enter", "status"));
+
+            for (int i = 1; i <= 4; i++)
+            {
+                Assert.Contains(" money 1 wanted ", status[i]);
+            }
+            Assert.Equal(4, Count(string.Join("", status), "[notify] Agent 14: Have fun with your new toy"));
+        }
+
+        [Theory]
+        [InlineData("MilitaryTraderScript")]
+        [InlineData("Second_Trader")]
+        [InlineData("MobileTrader")]
         public void RightShowsTheCatalogueSecondLineAndPurchaseBuysIt(string script)
         {
             string output = AtMenu(script, All, "money 215001", "key Right", "key Down Down Down Enter", "status");
@@ -58,10 +75,10 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
-        public void SearchFillsTheSecondListWithTheMatchesAndBuysOne(string script)
+        public void SearchFillsTheSecondListWithTheMatchesAndEachListBuysTheVehicleItShows(string script)
         {
-            string output = AtMenu(script, All, "money 698251", "key Down Down Down Down Down Enter", "kuruma", "key Down Right",
-                "key Down Down Down Down Enter", "status");
+            string output = AtMenu(script, All, "money 913251", "key Right", "key Down Down Down Down Down Enter", "kuruma", "key Down Right",
+                "key Down Down Down Down Enter", "key Up Up Up Up Up Up Up Enter", "status");
 
             Assert.Contains("[notify] Search Term : KURUMA\n[notify] Found Match\n[notify] Found Match\n", output);
             Assert.Contains("    Vehicle : < Karin Kuruma = 126350,kuruma >\n", output);
@@ -70,6 +87,8 @@ namespace MilitaryTrader.Tests
             Assert.Contains("[notify] Agent 14: Have fun with your new, ~g~kuruma2", output);
             Assert.Contains(" money 1 ", output);
             Assert.Contains("vehicle Kuruma2 at ", output);
+            Assert.Contains("[notify] Agent 14: Have fun with your new, ~g~phoenix", output);
+            Assert.Contains("vehicle phoenix at ", output);
         }
 
         [Theory]

@@ -45,15 +45,16 @@ namespace MilitaryTrailer
 
         public int wantedlevelprice;
         public bool invunrablewait;
-        public int invunrabletimer;
+        public float invunrabletimer;
         public bool offradarbool;
-        public int offradartimer;
+        public float offradartimer;
         public bool mobileoptions;
 
 
 
         private Blip Enemy;
         private Ped EnemyPed;
+        private Ped FoundEnemyPed;
         private Vector3 EnemyLoc;
         public bool EnemySetup;
         public int Chooseenemynum;
@@ -126,6 +127,8 @@ namespace MilitaryTrailer
         public float ParsedPrice = 0;
         public string Price = "000";
         public string Model = "";
+        public string Price2 = "000";
+        public string Model2 = "";
         public string VehicleFullName = "";
 
         public void DrawBlip()
@@ -295,7 +298,7 @@ namespace MilitaryTrailer
             WantedLevelPrices.Activated += (sender, item) =>
             {
                 UI.Notify("Agent 14: 1 star = $200");
-                UI.Notify("Agent 14: 2 star = $1,000");
+                UI.Notify("Agent 14: 2 star = $2,500");
                 UI.Notify("Agent 14: 3 star = $10,000");
                 UI.Notify("Agent 14: 4 star = $100,000");
                 UI.Notify("Agent 14: 5 star = $3,000,000");
@@ -715,14 +718,14 @@ namespace MilitaryTrailer
                     string[] words = b.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < words.Length; i++)
                     {
-                        Price = words[1];
-                        Model = words[2];
+                        Price2 = words[1];
+                        Model2 = words[2];
                         VehicleFullName = words[0];
-                        VDName2.Title = "Vehicle Spawn Name : " + Model;
+                        VDName2.Title = "Vehicle Spawn Name : " + Model2;
                         VName2.Title = "Vehicle Full Name  : " + VehicleFullName;
 
 
-                        PuchaseV2.Title = "Purchase Vehicle : " + Price;
+                        PuchaseV2.Title = "Purchase Vehicle : " + Price2;
 
                     }
                 }
@@ -797,7 +800,7 @@ namespace MilitaryTrailer
             {
                 try
                 {
-                    ParsedPrice = int.Parse(Price);
+                    ParsedPrice = int.Parse(Price2);
                 }
                 catch (Exception ex)
                 {
@@ -809,10 +812,10 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
-                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
-                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
+                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model2);
                     }
                     catch (Exception ex)
                     {
@@ -1172,11 +1175,11 @@ namespace MilitaryTrailer
 
             InsurgentpickupButton.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 695000)
+                if (Game.Player.Money > 645000)
                 {
 
                     World.CreateVehicle(new Model(-1860900134), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 695000;
+                    Game.Player.Money = Game.Player.Money - 645000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
@@ -1352,10 +1355,10 @@ namespace MilitaryTrailer
 
             ApcButton.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 2350000)
+                if (Game.Player.Money > 2325000)
                 {
                     World.CreateVehicle(new Model(562680400), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 2350000;
+                    Game.Player.Money = Game.Player.Money - 2325000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
@@ -1754,10 +1757,10 @@ namespace MilitaryTrailer
 
             SparrowButton.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 1850000)
+                if (Game.Player.Money > 1815000)
                 {
                     World.CreateVehicle(new Model(-726768679), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 1850000;
+                    Game.Player.Money = Game.Player.Money - 1815000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
@@ -1853,9 +1856,9 @@ namespace MilitaryTrailer
             if (invunrablewait)
             {
 
-                invunrabletimer++;
+                invunrabletimer += Game.LastFrameTime;
             }
-            if (invunrablewait && invunrabletimer == 1440)
+            if (invunrablewait && invunrabletimer >= 120)
             {
                 invunrablewait = false;
                 invunrablewait = false;
@@ -1869,10 +1872,10 @@ namespace MilitaryTrailer
             if (offradarbool)
             {
 
-                offradartimer++;
+                offradartimer += Game.LastFrameTime;
                 Game.Player.WantedLevel = 0;
             }
-            if (offradarbool && offradartimer == 1440)
+            if (offradarbool && offradartimer >= 120)
             {
                 offradarbool = false;
                 offradartimer = 0;
@@ -1915,10 +1918,11 @@ namespace MilitaryTrailer
 
                 if (Chooseenemynum == 2 || Chooseenemynum == 3)
                 {
-                    if ((int)Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100)
+                    if ((int)Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100 && FoundEnemyPed != EnemyPed)
                     {
                         UI.Notify("Agent 14: right, you found the target");
                         EnemyPed.Task.FightAgainst(Game.Player.Character);
+                        FoundEnemyPed = EnemyPed;
                     }
                 }
 

@@ -14,7 +14,7 @@ namespace GTA
 {
     static class ConsoleGame
     {
-        const int TickMilliseconds = 100;
+        internal const int TickMilliseconds = 100;
 
         static readonly List<Script> scripts = new List<Script>();
 

@@ -49,6 +49,9 @@ namespace GTA
         public static Player Player { get; } = new Player(new Ped(new Model("player_zero"), new Math.Vector3(-813f, 179f, 72f)));
         public static int GameTime { get; private set; }
 
+        // Seconds, as the game gives them; every frame of the console game lasts one tick.
+        public static float LastFrameTime => ConsoleGame.TickMilliseconds / 1000f;
+
         public static bool IsControlJustPressed(int index, Control control)
         {
             return Pressed.Contains(control) && !disabled.Contains(control) && !disabledLastTick.Contains(control);

@@ -101,7 +101,8 @@ namespace GTA
     {
         public Model Model { get; internal set; }
         public Vector3 Position { get; set; }
-        public int Health { get; set; } = 200;
+        // As SHVDN 2 counts it, above the point where the entity dies: 100 is a full player (the game's 200).
+        public int Health { get; set; } = 100;
         public bool IsInvincible { get; set; }
         public bool IsAlive => Health > 0;
 

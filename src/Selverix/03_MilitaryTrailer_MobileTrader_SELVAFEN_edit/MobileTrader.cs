@@ -51,6 +51,7 @@ namespace MilitaryTrailer
         public bool mobileoptions;
         private Blip Enemy;
         private Ped EnemyPed;
+        private Ped FoundEnemyPed;
         private Vector3 EnemyLoc;
         public bool EnemySetup ;
 
@@ -177,6 +178,10 @@ namespace MilitaryTrailer
         public string Price = "000";
 
         public string Model = "";
+
+        public string Price2 = "000";
+
+        public string Model2 = "";
 
         public string man = "";
 
@@ -449,17 +454,17 @@ namespace MilitaryTrailer
                     for (int i = 0; i < finalsplit.Length; i++)
                     {
 
-                        Price = finalsplit[1];
+                        Price2 = finalsplit[1];
 
-                        Model = finalsplit[2];
+                        Model2 = finalsplit[2];
 
                         man = finalsplit[0];
 
-                        VDName2.Title = "Vehicle Spawn Name : " + Model;
+                        VDName2.Title = "Vehicle Spawn Name : " + Model2;
 
                         VName2.Title = "Vehicle Full Name  : " + man;
 
-                        PuchaseV2.Title = "Purchase Vehicle : " + Price;
+                        PuchaseV2.Title = "Purchase Vehicle : " + Price2;
                     }
                 }
                 catch
@@ -534,7 +539,7 @@ namespace MilitaryTrailer
             {
                 try
                 {
-                    M = int.Parse(Price);
+                    M = int.Parse(Price2);
                 }
                 catch (Exception E)
                 {
@@ -548,9 +553,9 @@ namespace MilitaryTrailer
                     {
                         Game.Player.Money = Game.Player.Money - (int)M;
 
-                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
-                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
+                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model2);
  
                     }
                     catch (Exception E)
@@ -917,10 +922,10 @@ namespace MilitaryTrailer
 
             insurgentpickup.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 695000)
+                if (Game.Player.Money > 645000)
                 {
                     World.CreateVehicle(new Model(VehicleHash.Insurgent2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 695000;
+                    Game.Player.Money = Game.Player.Money - 645000;
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
                 else
@@ -1076,10 +1081,10 @@ namespace MilitaryTrailer
 
             APC.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 2350000)
+                if (Game.Player.Money > 2325000)
                 {
                     World.CreateVehicle(new Model(562680400), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 2350000;
+                    Game.Player.Money = Game.Player.Money - 2325000;
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
                 else
@@ -1430,10 +1435,10 @@ namespace MilitaryTrailer
             
             SeaSparrow.Activated += (sender, item) =>
             {
-                if (Game.Player.Money > 1850000)
+                if (Game.Player.Money > 1815000)
                 {
                     World.CreateVehicle(new Model(-726768679), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 1850000;
+                    Game.Player.Money = Game.Player.Money - 1815000;
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }
                 else
@@ -1546,10 +1551,11 @@ namespace MilitaryTrailer
  
                 if (Chooseenemynum == 2 || Chooseenemynum == 3)
                 {
-                    if ((int)Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100)
+                    if ((int)Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100 && FoundEnemyPed != EnemyPed)
                     {
                         UI.Notify("Agent 14: right, you found the target");
                         EnemyPed.Task.FightAgainst(Game.Player.Character);
+                        FoundEnemyPed = EnemyPed;
                     }
 
                 }

@@ -47,13 +47,14 @@ namespace MilitaryTrailer
 
         //Bribes
         public bool invunrablewait;
-        public int invunrabletimer;
+        public float invunrabletimer;
         public bool offradarbool;
-        public int offradartimer;
+        public float offradartimer;
         public bool mobileoptions;
         //Mission
         Blip Enemy;
         Ped EnemyPed;
+        Ped FoundEnemyPed;
         Vector3 EnemyLoc;
         public bool EnemySetup;
         public int Chooseenemynum;
@@ -122,6 +123,8 @@ namespace MilitaryTrailer
         public float VehiclePriceValue = 0f;
         public string Price = "000";
         public string Model = "";
+        public string Price2 = "000";
+        public string Model2 = "";
         public string VehicleFullName = "";
 
         #endregion
@@ -347,7 +350,7 @@ namespace MilitaryTrailer
             WantedLevelInfo.Activated += (sender, item) =>
             {
                 GTA.UI.Notify("Agent 14: 1 star = $200");
-                GTA.UI.Notify("Agent 14: 2 star = $1,000");
+                GTA.UI.Notify("Agent 14: 2 star = $2,500");
                 GTA.UI.Notify("Agent 14: 3 star = $10,000");
                 GTA.UI.Notify("Agent 14: 4 star = $100,000");
                 GTA.UI.Notify("Agent 14: 5 star = $3,000,000");
@@ -717,12 +720,12 @@ namespace MilitaryTrailer
 
                     for (int i = 0; i < target.Length; i++)
                     {
-                        Price = target[1];
-                        Model = target[2];
+                        Price2 = target[1];
+                        Model2 = target[2];
                         VehicleFullName = target[0];
-                        VDName2.Title = "Vehicle Spawn Name : " + Model;
+                        VDName2.Title = "Vehicle Spawn Name : " + Model2;
                         VName2.Title = "Vehicle Full Name  : " + VehicleFullName;
-                        PuchaseV2.Title = "Purchase Vehicle : " + Price;
+                        PuchaseV2.Title = "Purchase Vehicle : " + Price2;
 
                     }
 
@@ -801,7 +804,7 @@ namespace MilitaryTrailer
                 try
                 {
 
-                    VehiclePriceValue = int.Parse(Price);
+                    VehiclePriceValue = int.Parse(Price2);
                 }
                 catch (Exception)
                 {
@@ -815,8 +818,8 @@ namespace MilitaryTrailer
                     try
                     {
                         Game.Player.Money = Game.Player.Money - (int)VehiclePriceValue;
-                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
+                        World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model2);
 
                     }
 
@@ -1324,10 +1327,10 @@ namespace MilitaryTrailer
 
 
 
-                if (Game.Player.Money > 695000)
+                if (Game.Player.Money > 645000)
                 {
                     World.CreateVehicle(new Model(-1860900134), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 695000;
+                    Game.Player.Money = Game.Player.Money - 645000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1557,10 +1560,10 @@ namespace MilitaryTrailer
 
 
 
-                if (Game.Player.Money > 2350000)
+                if (Game.Player.Money > 2325000)
                 {
                     World.CreateVehicle(new Model(562680400), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 2350000;
+                    Game.Player.Money = Game.Player.Money - 2325000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1734,10 +1737,10 @@ namespace MilitaryTrailer
 
 
 
-                if (Game.Player.Money > 3100000)
+                if (Game.Player.Money > 1825000)
                 {
                     World.CreateVehicle(new Model(VehicleHash.Annihilator), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 3100000;
+                    Game.Player.Money = Game.Player.Money - 1825000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -2097,10 +2100,10 @@ namespace MilitaryTrailer
 
 
 
-                if (Game.Player.Money > 1850000)
+                if (Game.Player.Money > 1815000)
                 {
                     World.CreateVehicle(new Model(-726768679), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-                    Game.Player.Money = Game.Player.Money - 1850000;
+                    Game.Player.Money = Game.Player.Money - 1815000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -2220,9 +2223,9 @@ namespace MilitaryTrailer
             //Bribes
             if (invunrablewait)
             {
-                invunrabletimer++;
+                invunrabletimer += Game.LastFrameTime;
             }
-            if (invunrablewait && invunrabletimer == 1440)
+            if (invunrablewait && invunrabletimer >= 120)
             {
                 invunrablewait = false;
                 invunrablewait = false;
@@ -2233,10 +2236,10 @@ namespace MilitaryTrailer
 
             if (offradarbool)
             {
-                offradartimer++;
+                offradartimer += Game.LastFrameTime;
                 Game.Player.WantedLevel = 0;
             }
-            if (offradarbool && offradartimer == 1440)
+            if (offradarbool && offradartimer >= 120)
             {
                 offradarbool = false;
                 offradartimer = 0;
@@ -2281,10 +2284,11 @@ namespace MilitaryTrailer
             {
                 if (Chooseenemynum == 2 || Chooseenemynum == 3)
                 {
-                    if (Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100)
+                    if (Game.Player.Character.Position.DistanceTo(EnemyPed.Position) <= 100 && FoundEnemyPed != EnemyPed)
                     {
                         UI.Notify("Agent 14: right, you found the target");
                         EnemyPed.Task.FightAgainst(Game.Player.Character);
+                        FoundEnemyPed = EnemyPed;
                     }
                 }
                 if (!EnemyPed.IsAlive)
