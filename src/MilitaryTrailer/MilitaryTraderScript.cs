@@ -235,7 +235,7 @@ namespace MilitaryTrailer
                 EnemyLoc = new Vector3(-0.17f, -303.9f, 45.94f);
                 EnemyPed = World.CreatePed(new Model(1825562762), EnemyLoc);
                 EnemyPed.Task.WanderAround();
-                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, 3686625920, 999999, true, true);
+                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, (uint)WeaponHash.CombatMGMk2, 999999, true, true);
 
 
 
@@ -1006,7 +1006,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 3550000)
                 {
                     Game.Player.Money = Game.Player.Money - 3550000;
-                    World.CreateVehicle(new Model(1483171323), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Deluxo), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1023,7 +1023,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 2650000)
                 {
                     Game.Player.Money = Game.Player.Money - 2650000;
-                    World.CreateVehicle(new Model(884483972), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Oppressor), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1040,7 +1040,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 2950000)
                 {
                     Game.Player.Money = Game.Player.Money - 2950000;
-                    World.CreateVehicle(new Model(2069146067), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Oppressor2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1057,7 +1057,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 1585000)
                 {
                     Game.Player.Money = Game.Player.Money - 1585000;
-                    World.CreateVehicle(new Model(-1210451983), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Tampa3), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1091,7 +1091,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 4320000)
                 {
                     Game.Player.Money = Game.Player.Money - 4320000;
-                    World.CreateVehicle(new Model(941494461), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Ruiner2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1125,7 +1125,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 1920000)
                 {
                     Game.Player.Money = Game.Player.Money - 1920000;
-                    World.CreateVehicle(new Model(-1649536104), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Phantom2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1160,7 +1160,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 600000)
                 {
                     Game.Player.Money = Game.Player.Money - 600000;
-                    World.CreateVehicle(new Model(2071877360), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Insurgent2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1178,7 +1178,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 645000)
                 {
 
-                    World.CreateVehicle(new Model(-1860900134), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Insurgent), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 645000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1212,7 +1212,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1245000)
                 {
-                    World.CreateVehicle(new Model(433954513), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Nightshark), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1245000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1261,7 +1261,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2490000)
                 {
-                    World.CreateVehicle(new Model(-692292317), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Chernobog), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2490000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1277,7 +1277,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1595000)
                 {
-                    World.CreateVehicle(new Model(-212993243), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Barrage), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1595000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1293,7 +1293,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2200000)
                 {
-                    World.CreateVehicle(new Model(682434785), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Boxville5), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2200000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1309,7 +1309,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 950000)
                 {
-                    World.CreateVehicle(new Model(-2096818938), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Technical), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 950000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1405,7 +1405,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1950000)
                 {
-                    World.CreateVehicle(new Model(-82626025), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Savage), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1950000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1421,7 +1421,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2850000)
                 {
-                    World.CreateVehicle(new Model(-1600252419), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Valkyrie), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2850000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1437,7 +1437,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1750000)
                 {
-                    World.CreateVehicle(new Model(788747387), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Buzzard), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1750000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1453,7 +1453,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2785000)
                 {
-                    World.CreateVehicle(new Model(1181327175), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Akula), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2785000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1469,7 +1469,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 3100000)
                 {
-                    World.CreateVehicle(new Model(-42959138), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Hunter), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3100000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1535,7 +1535,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 6500000)
                 {
-                    World.CreateVehicle(new Model(-1281684762), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Lazer), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 6500000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1551,7 +1551,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 3000000)
                 {
-                    World.CreateVehicle(new Model(970385471), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Hydra), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3000000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1567,7 +1567,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 3350000)
                 {
-                    World.CreateVehicle(new Model(-1386191424), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Pyro), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3350000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1583,7 +1583,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 4450000)
                 {
-                    World.CreateVehicle(new Model(-32878452), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Bombushka), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 4450000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1599,7 +1599,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2000000)
                 {
-                    World.CreateVehicle(new Model(1981688531), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Titan), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2000000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1631,7 +1631,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1995000)
                 {
-                    World.CreateVehicle(new Model(1036591958), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Nokota), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1995000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1647,7 +1647,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1730000)
                 {
-                    World.CreateVehicle(new Model(-1984275979), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Havok), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1730000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1679,7 +1679,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 1200000)
                 {
-                    World.CreateVehicle(new Model(-975345305), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Rogue), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1200000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1695,7 +1695,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 3890000)
                 {
-                    World.CreateVehicle(new Model(1043222410), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Tula), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3890000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1727,7 +1727,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2800000)
                 {
-                    World.CreateVehicle(new Model(447548909), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Volatol), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2800000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1743,7 +1743,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 2750000)
                 {
-                    World.CreateVehicle(new Model(1489874736), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Thruster), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2750000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1791,7 +1791,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 495000)
                 {
-                    World.CreateVehicle(new Model(-1912017790), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Wastelander), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 495000;
 
                     UI.Notify("Agent 14: Have fun with your new toy");
@@ -1807,9 +1807,9 @@ namespace MilitaryTrailer
 
         void DisplayHelpTextThisFrame(string text)
         {
-            Function.Call((Hash)0x8509B634FBE7DA11, "STRING");
-            Function.Call((Hash)0x6C188BE134E074AA, text);
-            Function.Call((Hash)0x238FFE5C7B0498A6, 0, 0, 1, -1);
+            Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_HELP, "STRING");
+            Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, text);
+            Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_HELP, 0, 0, 1, -1);
         }
 
 

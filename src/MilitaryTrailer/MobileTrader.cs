@@ -292,7 +292,7 @@ namespace MilitaryTrailer
                 EnemyPed.Task.WanderAround();
 
 
-                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, 3686625920, 999999, true, true);
+                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, (uint)WeaponHash.CombatMGMk2, 999999, true, true);
 
              
 
@@ -938,7 +938,7 @@ namespace MilitaryTrailer
             {
                 if (Game.Player.Money > 525000)
                 {
-                    World.CreateVehicle(new Model(410882957), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Kuruma2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 525000;
                     UI.Notify("Agent 14: Have fun with your new toy");
                 }

@@ -293,7 +293,7 @@ namespace MilitaryTrailer
                 EnemyLoc = new Vector3(-0.17f, -303.90f, 45.94f);
                 EnemyPed = World.CreatePed(new Model(1825562762), EnemyLoc);
                 EnemyPed.Task.WanderAround();
-                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, 3686625920, 999999, true, true);
+                Function.Call(Hash.GIVE_WEAPON_TO_PED, EnemyPed, (uint)WeaponHash.CombatMGMk2, 999999, true, true);
                 Enemy = World.CreateBlip(EnemyPed.Position); //Now the blip
                 Enemy.Sprite = BlipSprite.Enemy;
                 Enemy.Color = BlipColor.Red;
@@ -1114,7 +1114,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 3550000)
                 {
                     Game.Player.Money = Game.Player.Money - 3550000;
-                    World.CreateVehicle(new Model(1483171323), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Deluxo), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1136,7 +1136,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 2650000)
                 {
                     Game.Player.Money = Game.Player.Money - 2650000;
-                    World.CreateVehicle(new Model(884483972), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Oppressor), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1179,7 +1179,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 1585000)
                 {
                     Game.Player.Money = Game.Player.Money - 1585000;
-                    World.CreateVehicle(new Model(-1210451983), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Tampa3), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1222,7 +1222,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 4320000)
                 {
                     Game.Player.Money = Game.Player.Money - 4320000;
-                    World.CreateVehicle(new Model(941494461), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Ruiner2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1265,7 +1265,7 @@ namespace MilitaryTrailer
                 if (Game.Player.Money > 1920000)
                 {
                     Game.Player.Money = Game.Player.Money - 1920000;
-                    World.CreateVehicle(new Model(-1649536104), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Phantom2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     UI.Notify("Agent 14: Have fun with your new toy");
 
                 }
@@ -1329,7 +1329,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 645000)
                 {
-                    World.CreateVehicle(new Model(-1860900134), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Insurgent), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 645000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1350,7 +1350,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 525000)
                 {
-                    World.CreateVehicle(new Model(410882957), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Kuruma2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 525000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1371,7 +1371,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 1245000)
                 {
-                    World.CreateVehicle(new Model(433954513), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Nightshark), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1245000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1433,7 +1433,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2490000)
                 {
-                    World.CreateVehicle(new Model(-692292317), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Chernobog), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2490000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1454,7 +1454,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 1595000)
                 {
-                    World.CreateVehicle(new Model(-212993243), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Barrage), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1595000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1476,7 +1476,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2200000)
                 {
-                    World.CreateVehicle(new Model(682434785), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Boxville5), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2200000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1498,7 +1498,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 950000)
                 {
-                    World.CreateVehicle(new Model(-2096818938), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Technical), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 950000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1696,7 +1696,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2785000)
                 {
-                    World.CreateVehicle(new Model(1181327175), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Akula), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2785000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1718,7 +1718,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 3100000)
                 {
-                    World.CreateVehicle(new Model(-42959138), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Hunter), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3100000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1845,7 +1845,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 3350000)
                 {
-                    World.CreateVehicle(new Model(-1386191424), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Pyro), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3350000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1867,7 +1867,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 4450000)
                 {
-                    World.CreateVehicle(new Model(-32878452), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Bombushka), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 4450000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1888,7 +1888,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2000000)
                 {
-                    World.CreateVehicle(new Model(1981688531), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Titan), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2000000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1931,7 +1931,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 1995000)
                 {
-                    World.CreateVehicle(new Model(1036591958), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Nokota), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1995000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1953,7 +1953,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 1730000)
                 {
-                    World.CreateVehicle(new Model(-1984275979), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Havok), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1730000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -1996,7 +1996,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 1200000)
                 {
-                    World.CreateVehicle(new Model(-975345305), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Rogue), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 1200000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -2017,7 +2017,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 3890000)
                 {
-                    World.CreateVehicle(new Model(1043222410), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Tula), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 3890000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -2060,7 +2060,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2800000)
                 {
-                    World.CreateVehicle(new Model(447548909), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Volatol), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2800000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -2081,7 +2081,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 2750000)
                 {
-                    World.CreateVehicle(new Model(1489874736), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Thruster), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 2750000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -2150,7 +2150,7 @@ namespace MilitaryTrailer
 
                 if (Game.Player.Money > 495000)
                 {
-                    World.CreateVehicle(new Model(-1912017790), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
+                    World.CreateVehicle(new Model(VehicleHash.Wastelander), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
                     Game.Player.Money = Game.Player.Money - 495000;
                     UI.Notify("Agent 14: Have fun with your new toy");
 
@@ -2202,7 +2202,7 @@ namespace MilitaryTrailer
                 ClayPed.BlockPermanentEvents = true;
                 ClayPed.RelationshipGroup = 1;
 
-                VehicleSpawned = World.CreateVehicle(new Model(-1860900134), vehicle);
+                VehicleSpawned = World.CreateVehicle(new Model(VehicleHash.Insurgent), vehicle);
                 createdPed = true;
             }
             if (World.GetDistance(Game.Player.Character.Position, Agent) > 101f && createdPed)
