@@ -682,8 +682,7 @@ namespace MilitaryTrailer
                     };
 
 
-                    var b = (LogList[V.SelectedIndex] as string);
-                    string[] words = b.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = (LogList[V.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < words.Length; i++)
                     {
                         Price = words[1];
@@ -714,8 +713,7 @@ namespace MilitaryTrailer
                     };
 
 
-                    var b = (STlist[V2.SelectedIndex] as string);
-                    string[] words = b.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = (STlist[V2.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < words.Length; i++)
                     {
                         Price2 = words[1];

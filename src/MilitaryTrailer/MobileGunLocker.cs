@@ -158,13 +158,11 @@ namespace MilitaryTrailer
         #region Gun Locker Livery
         public void SetLivery(string Weapon, string Component)
         {
-            Function.Call(Hash.SET_PED_WEAPON_COMPONENT_TINT_INDEX, Game.Player.Character, (int)Game.GenerateHash(Weapon), (int)Game.GenerateHash(Component), LiveryColor);
+            Function.Call(Hash.SET_PED_WEAPON_COMPONENT_TINT_INDEX, Game.Player.Character, Game.GenerateHash(Weapon), Game.GenerateHash(Component), LiveryColor);
         }
         public int GetLivery(string Weapon, string Component)
         {
-            int GetWeaponTintIndex = 0;
-            GetWeaponTintIndex = Function.Call<int>(Hash.GET_PED_WEAPON_COMPONENT_TINT_INDEX, Game.Player.Character, (int)Game.GenerateHash(Weapon), (int)Game.GenerateHash(Component));
-            return GetWeaponTintIndex;
+            return Function.Call<int>(Hash.GET_PED_WEAPON_COMPONENT_TINT_INDEX, Game.Player.Character, Game.GenerateHash(Weapon), Game.GenerateHash(Component));
         }
         public bool CheckWeaponCamo(Weapon Weapon)
         {

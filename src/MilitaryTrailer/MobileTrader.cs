@@ -414,9 +414,7 @@ namespace MilitaryTrailer
                 {
                     string[] split = { " = ", "," };
 
-                    string returnstring = LogList[V.SelectedIndex].ToString();
-
-                    string[] finalsplit = returnstring.Split(split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] finalsplit = LogList[V.SelectedIndex].ToString().Split(split, StringSplitOptions.RemoveEmptyEntries);
 
                     for (int i = 0; i < finalsplit.Length; i++)
                     {
@@ -447,9 +445,7 @@ namespace MilitaryTrailer
                 {
                     string[] split = { " = ", "," };
 
-                    string returnstring = STlist[V2.SelectedIndex].ToString();
-
-                    string[] finalsplit = returnstring.Split(split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] finalsplit = STlist[V2.SelectedIndex].ToString().Split(split, StringSplitOptions.RemoveEmptyEntries);
 
                     for (int i = 0; i < finalsplit.Length; i++)
                     {

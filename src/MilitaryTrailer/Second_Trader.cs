@@ -432,7 +432,7 @@ namespace MilitaryTrailer
 
             if (Game.Player.WantedLevel == 0)
             {
-                wantedlevelprice = 00 * 200;
+                wantedlevelprice = 0;
                 NativeItem Wanted1_0 = new NativeItem("Clear Wanted Level");
                 NearbyPlayerBribes.Add(Wanted1_0);
                 Wanted1_0.Activated += (sender, item) =>
@@ -455,7 +455,7 @@ namespace MilitaryTrailer
 
             if (Game.Player.WantedLevel == 1)
             {
-                wantedlevelprice = (int)((double)1 * 200);
+                wantedlevelprice = 200;
                 NativeItem Wanted1_1 = new NativeItem("Clear Wanted Level");
                 NearbyPlayerBribes.Add(Wanted1_1);
                 Wanted1_1.Activated += (sender, item) =>
@@ -477,7 +477,7 @@ namespace MilitaryTrailer
             }
             else if (Game.Player.WantedLevel == 2)
             {
-                wantedlevelprice = (int)((double)2 * 1250);
+                wantedlevelprice = 2500;
                 NativeItem Wanted1_2 = new NativeItem("Clear Wanted Level");
                 NearbyPlayerBribes.Add(Wanted1_2);
                 Wanted1_2.Activated += (sender, item) =>
@@ -521,7 +521,7 @@ namespace MilitaryTrailer
             }
             else if (Game.Player.WantedLevel == 4)
             {
-                wantedlevelprice = (int)((double)4 * 25000);
+                wantedlevelprice = 100000;
                 NativeItem Wanted1_4 = new NativeItem("Clear Wanted Level");
                 NearbyPlayerBribes.Add(Wanted1_4);
                 Wanted1_4.Activated += (sender, item) =>
@@ -543,7 +543,7 @@ namespace MilitaryTrailer
             }
             else if (Game.Player.WantedLevel == 5)
             {
-                wantedlevelprice = (int)((double)5 * 600000);
+                wantedlevelprice = 3000000;
                 NativeItem Wanted1_5 = new NativeItem("Clear Wanted Level");
                 NearbyPlayerBribes.Add(Wanted1_5);
                 Wanted1_5.Activated += (sender, item) =>
@@ -679,8 +679,7 @@ namespace MilitaryTrailer
 
                     string[] parameters = { " = ", "," };
 
-                    string data = LogList[V.SelectedIndex].ToString();
-                    string[] target = data.Split(parameters, StringSplitOptions.RemoveEmptyEntries);
+                    string[] target = LogList[V.SelectedIndex].ToString().Split(parameters, StringSplitOptions.RemoveEmptyEntries);
 
                     for (int i = 0; i < target.Length; i++)
                     {
@@ -715,8 +714,7 @@ namespace MilitaryTrailer
 
                     string[] parameters = { " = ", "," };
 
-                    string data = STlist[V2.SelectedIndex].ToString();
-                    string[] target = data.Split(parameters, StringSplitOptions.RemoveEmptyEntries);
+                    string[] target = STlist[V2.SelectedIndex].ToString().Split(parameters, StringSplitOptions.RemoveEmptyEntries);
 
                     for (int i = 0; i < target.Length; i++)
                     {
@@ -2248,18 +2246,18 @@ namespace MilitaryTrailer
 
             if (Game.Player.WantedLevel == 0)
             {
-                wantedlevelprice = 0 * 200;
+                wantedlevelprice = 0;
 
             }
 
             if (Game.Player.WantedLevel == 1)
             {
-                wantedlevelprice = (int)((double)1 * 200);
+                wantedlevelprice = 200;
 
             }
             else if (Game.Player.WantedLevel == 2)
             {
-                wantedlevelprice = (int)((double)2 * 1250);
+                wantedlevelprice = 2500;
 
             }
             else if (Game.Player.WantedLevel == 3)
@@ -2269,12 +2267,12 @@ namespace MilitaryTrailer
             }
             else if (Game.Player.WantedLevel == 4)
             {
-                wantedlevelprice = (int)((double)4 * 25000);
+                wantedlevelprice = 100000;
 
             }
             else if (Game.Player.WantedLevel == 5)
             {
-                wantedlevelprice = (int)((double)5 * 600000);
+                wantedlevelprice = 3000000;
 
             }
 
