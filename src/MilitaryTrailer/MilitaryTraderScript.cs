@@ -254,30 +254,30 @@ namespace MilitaryTrailer
 
         private void SetupBribes()
         {
-            NativeMenu cops = new NativeMenu(ModName, "Player");
-            Bribes.AddSubMenu(cops);
-            NativeItem nv;
-            modLemonUIObjectPool.Add(cops);
+            NativeMenu PlayerBribes = new NativeMenu(ModName, "Player");
+            Bribes.AddSubMenu(PlayerBribes);
+            NativeItem ClearWantedLevel0;
+            modLemonUIObjectPool.Add(PlayerBribes);
 
             NativeItem WantedLevelPrices = new NativeItem("Clear Wanted Level Prices");
-            cops.Add(WantedLevelPrices);
+            PlayerBribes.Add(WantedLevelPrices);
 
 
-            NativeItem ParachuteButton = new NativeItem("Give Body Armour: $5,000");
-            cops.Add(ParachuteButton);
+            NativeItem BodyArmourButton = new NativeItem("Give Body Armour: $5,000");
+            PlayerBribes.Add(BodyArmourButton);
 
-            NativeItem CopsButton = new NativeItem("invunrable for 2 minute: $1,000,000");
-            cops.Add(CopsButton);
+            NativeItem InvincibleButton = new NativeItem("invunrable for 2 minute: $1,000,000");
+            PlayerBribes.Add(InvincibleButton);
 
             NativeItem offradar = new NativeItem("Off Radar for 2 minute: $500,000");
-           cops.Add(offradar);
+           PlayerBribes.Add(offradar);
             NativeItem healbutton = new NativeItem("Heal: $1,000");
-            cops.Add(healbutton);
+            PlayerBribes.Add(healbutton);
 
 
 
             NativeItem parachute = new NativeItem("Parachute: $2,000");
-           cops.Add(parachute);
+           PlayerBribes.Add(parachute);
 
             parachute.Activated += (sender, item) =>
             {
@@ -306,7 +306,7 @@ namespace MilitaryTrailer
 
             };
 
-            CopsButton.Activated += (sender, item) =>
+            InvincibleButton.Activated += (sender, item) =>
             {
                 if (Game.Player.Money > 1000000)
                 {
@@ -343,7 +343,7 @@ namespace MilitaryTrailer
             };
 
 
-            ParachuteButton.Activated += (sender, item) =>
+            BodyArmourButton.Activated += (sender, item) =>
             {
                 if (Game.Player.Money > 5000)
                 {
@@ -390,10 +390,10 @@ namespace MilitaryTrailer
             if (Game.Player.WantedLevel == 0)
             {
                 wantedlevelprice = 0;
-                nv = new NativeItem("Clear Wanted Level");
-                cops.Add(nv);
+                ClearWantedLevel0 = new NativeItem("Clear Wanted Level");
+                PlayerBribes.Add(ClearWantedLevel0);
 
-                nv.Activated += (sender, item) =>
+                ClearWantedLevel0.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -415,10 +415,10 @@ namespace MilitaryTrailer
             if (Game.Player.WantedLevel == 1)
             {
                 wantedlevelprice = 200;
-                NativeItem fakevinconly = new NativeItem("Clear Wanted Level");
-                cops.Add(fakevinconly);
+                NativeItem ClearWantedLevel1 = new NativeItem("Clear Wanted Level");
+                PlayerBribes.Add(ClearWantedLevel1);
 
-                fakevinconly.Activated += (sender, item) =>
+                ClearWantedLevel1.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -437,10 +437,10 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 2)
             {
                 wantedlevelprice = 2500;
-                NativeItem CopsOnly = new NativeItem("Clear Wanted Level");
-               cops.Add(CopsOnly);
+                NativeItem ClearWantedLevel2 = new NativeItem("Clear Wanted Level");
+               PlayerBribes.Add(ClearWantedLevel2);
 
-                CopsOnly.Activated += (sender, item) =>
+                ClearWantedLevel2.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -459,10 +459,10 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 3)
             {
                 wantedlevelprice = 10000;
-                NativeItem BribeAll = new NativeItem("Clear Wanted Level");
-               cops.Add(BribeAll);
+                NativeItem ClearWantedLevel3 = new NativeItem("Clear Wanted Level");
+               PlayerBribes.Add(ClearWantedLevel3);
 
-                BribeAll.Activated += (sender, item) =>
+                ClearWantedLevel3.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -481,10 +481,10 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 4)
             {
                 wantedlevelprice = 100000;
-                NativeItem Heli = new NativeItem("Clear Wanted Level");
-               cops.Add(Heli);
+                NativeItem ClearWantedLevel4 = new NativeItem("Clear Wanted Level");
+               PlayerBribes.Add(ClearWantedLevel4);
 
-                Heli.Activated += (sender, item) =>
+                ClearWantedLevel4.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -503,10 +503,10 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 5)
             {
                 wantedlevelprice = 3000000;
-                NativeItem ClearlWantedLevel3 = new NativeItem("Clear Wanted Level");
-               cops.Add(ClearlWantedLevel3);
+                NativeItem ClearWantedLevel5 = new NativeItem("Clear Wanted Level");
+               PlayerBribes.Add(ClearWantedLevel5);
 
-                ClearlWantedLevel3.Activated += (sender, item) =>
+                ClearWantedLevel5.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {

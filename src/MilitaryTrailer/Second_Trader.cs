@@ -433,9 +433,9 @@ namespace MilitaryTrailer
             if (Game.Player.WantedLevel == 0)
             {
                 wantedlevelprice = 0;
-                NativeItem Wanted1_0 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_0);
-                Wanted1_0.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel0 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel0);
+                ClearWantedLevel0.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -456,9 +456,9 @@ namespace MilitaryTrailer
             if (Game.Player.WantedLevel == 1)
             {
                 wantedlevelprice = 200;
-                NativeItem Wanted1_1 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_1);
-                Wanted1_1.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel1 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel1);
+                ClearWantedLevel1.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -478,9 +478,9 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 2)
             {
                 wantedlevelprice = 2500;
-                NativeItem Wanted1_2 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_2);
-                Wanted1_2.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel2 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel2);
+                ClearWantedLevel2.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -500,9 +500,9 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 3)
             {
                 wantedlevelprice = 10000;
-                NativeItem Wanted1_3 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_3);
-                Wanted1_3.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel3 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel3);
+                ClearWantedLevel3.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -522,9 +522,9 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 4)
             {
                 wantedlevelprice = 100000;
-                NativeItem Wanted1_4 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_4);
-                Wanted1_4.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel4 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel4);
+                ClearWantedLevel4.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
@@ -544,9 +544,9 @@ namespace MilitaryTrailer
             else if (Game.Player.WantedLevel == 5)
             {
                 wantedlevelprice = 3000000;
-                NativeItem Wanted1_5 = new NativeItem("Clear Wanted Level");
-                NearbyPlayerBribes.Add(Wanted1_5);
-                Wanted1_5.Activated += (sender, item) =>
+                NativeItem ClearWantedLevel5 = new NativeItem("Clear Wanted Level");
+                NearbyPlayerBribes.Add(ClearWantedLevel5);
+                ClearWantedLevel5.Activated += (sender, item) =>
                 {
                     if (Game.Player.Money > wantedlevelprice)
                     {
