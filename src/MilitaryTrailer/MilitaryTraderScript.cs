@@ -592,12 +592,12 @@ namespace MilitaryTrailer
 
 
 
-            List<object> LogList = new List<object>();
+            List<object> VehicleList = new List<object>();
 
-            var logFile = File.ReadAllLines(@"scripts\HKHModHelper\AllVehicles.ini");
-            foreach (var str in logFile)
+            var VehicleLines = File.ReadAllLines(@"scripts\HKHModHelper\AllVehicles.ini");
+            foreach (var str in VehicleLines)
             {
-               LogList.Add(str);
+               VehicleList.Add(str);
             }
 
 
@@ -605,19 +605,19 @@ namespace MilitaryTrailer
           LoadIniFile(@"scripts\HKHModHelper\AllVehicles.ini");
 
 
-            var Status = new List<object>();
-            Status.Add("None");
-            Status.Add("Super");
-            Status.Add("Sport");
-            Status.Add("Armoured");
-            Status.Add("SportClassic");
-            Status.Add("Compact");
-            Status.Add("Coupe");
-            Status.Add("Bikes");
-            Status.Add("Offroad");
-            Status.Add("Sedan");
-            Status.Add("Suv");
-            Status.Add("Vans");
+            var VehicleType = new List<object>();
+            VehicleType.Add("None");
+            VehicleType.Add("Super");
+            VehicleType.Add("Sport");
+            VehicleType.Add("Armoured");
+            VehicleType.Add("SportClassic");
+            VehicleType.Add("Compact");
+            VehicleType.Add("Coupe");
+            VehicleType.Add("Bikes");
+            VehicleType.Add("Offroad");
+            VehicleType.Add("Sedan");
+            VehicleType.Add("Suv");
+            VehicleType.Add("Vans");
 
 
 
@@ -625,8 +625,8 @@ namespace MilitaryTrailer
             vehicleMenu.AddSubMenu(all);
             modLemonUIObjectPool.Add(all);
 
-            NativeListItem<object> V = new NativeListItem<object>("Vehicle : ", LogList.ToArray());
-            all.Add(V);
+            NativeListItem<object> VehicleListItem = new NativeListItem<object>("Vehicle : ", VehicleList.ToArray());
+            all.Add(VehicleListItem);
 
             NativeItem VDName = new NativeItem("Vehicle Spawn Name  : Dukes2");
             all.Add(VDName);
@@ -639,30 +639,30 @@ namespace MilitaryTrailer
 
 
 
-            List<object> STlist = new List<object>();
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
+            List<object> VehicleList2 = new List<object>();
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
            
 
 
 
 
-            NativeItem Events1 = new NativeItem("-----------------------------------------------------------");
-            all.Add(Events1);
+            NativeItem Separator = new NativeItem("-----------------------------------------------------------");
+            all.Add(Separator);
 
-            NativeItem Events = new NativeItem("Enter Vehicle Name");
-            all.Add(Events);
+            NativeItem SearchForVehicles = new NativeItem("Enter Vehicle Name");
+            all.Add(SearchForVehicles);
 
-            NativeListItem<object> V2 = new NativeListItem<object>("Vehicle : ", STlist.ToArray());
-            all.Add(V2);
+            NativeListItem<object> VehicleListItem2 = new NativeListItem<object>("Vehicle : ", VehicleList2.ToArray());
+            all.Add(VehicleListItem2);
 
 
-            NativeItem STerm = new NativeItem("Search Term  : NULL");
-            all.Add(STerm);
+            NativeItem LastSearch = new NativeItem("Search Term  : NULL");
+            all.Add(LastSearch);
 
             NativeItem VDName2 = new NativeItem("Vehicle Spawn Name  : NULL");
             all.Add(VDName2);
@@ -672,7 +672,7 @@ namespace MilitaryTrailer
             NativeItem PuchaseV2 = new NativeItem("Purchase Vehicle : NULL");
             all.Add(PuchaseV2);
 
-            V.ItemChanged += (sender, item) =>
+            VehicleListItem.ItemChanged += (sender, item) =>
             {
                 try
                 {
@@ -682,7 +682,7 @@ namespace MilitaryTrailer
                     };
 
 
-                    string[] words = (LogList[V.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = (VehicleList[VehicleListItem.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < words.Length; i++)
                     {
                         Price = words[1];
@@ -703,7 +703,7 @@ namespace MilitaryTrailer
 
             };
 
-            V2.ItemChanged += (sender, item) =>
+            VehicleListItem2.ItemChanged += (sender, item) =>
             {
                 try
                 {
@@ -713,7 +713,7 @@ namespace MilitaryTrailer
                     };
 
 
-                    string[] words = (STlist[V2.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = (VehicleList2[VehicleListItem2.SelectedIndex] as string).Split(separators, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < words.Length; i++)
                     {
                         Price2 = words[1];
@@ -734,7 +734,7 @@ namespace MilitaryTrailer
 
 
 
-            Events.Activated += (sender, item) =>
+            SearchForVehicles.Activated += (sender, item) =>
             {
                 try
                 {
@@ -747,9 +747,9 @@ namespace MilitaryTrailer
 
                 try
                 {
-                    if (STlist.Count > 0)
+                    if (VehicleList2.Count > 0)
                     {
-                        STlist.Clear();
+                        VehicleList2.Clear();
                     }
 
                     string SearchTerm = GTA.Game.GetUserInput(32);
@@ -762,12 +762,12 @@ namespace MilitaryTrailer
 
                     bool FoundMatch = false;
 
-                    foreach (var e in logFile)
+                    foreach (var e in VehicleLines)
                     {
                         if (e.ToUpper().Contains(SearchTerm))
                         {
                             UI.Notify("Found Match");
-                            STlist.Add(e);
+                            VehicleList2.Add(e);
                             FoundMatch = true;
 
                         }
@@ -776,14 +776,14 @@ namespace MilitaryTrailer
                     if (FoundMatch == false)
                     {
                         UI.Notify("Found No Match");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
                     }
-                    V2.Items = new List<object>(STlist);
+                    VehicleListItem2.Items = new List<object>(VehicleList2);
 
                 }
                 catch (Exception ex)

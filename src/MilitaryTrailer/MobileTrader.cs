@@ -173,7 +173,7 @@ namespace MilitaryTrailer
 
         public int purchasedvehicle = 0;
 
-        public float M = 0.0f;
+        public float ParsedPrice = 0.0f;
 
         public string Price = "000";
 
@@ -183,7 +183,7 @@ namespace MilitaryTrailer
 
         public string Model2 = "";
 
-        public string man = "";
+        public string VehicleFullName = "";
 
         private ScriptSettings Config;
 
@@ -330,14 +330,14 @@ namespace MilitaryTrailer
             modLemonUIObjectPool.Add(Misc);
 
          
-            List<object> LogList = new List<object>();
+            List<object> VehicleList = new List<object>();
 
 
-            string[] logFile = File.ReadAllLines("scripts\\HKHModHelper\\AllVehicles.ini");
+            string[] VehicleLines = File.ReadAllLines("scripts\\HKHModHelper\\AllVehicles.ini");
 
-            foreach (string line in logFile)
+            foreach (string line in VehicleLines)
             {
-                LogList.Add(line);
+                VehicleList.Add(line);
             }
 
             string SearchTerm;
@@ -363,8 +363,8 @@ namespace MilitaryTrailer
             vehicleMenu.AddSubMenu(All);
             modLemonUIObjectPool.Add(All);
 
-            var V = new NativeListItem<object>("Vehicle : ", LogList.ToArray());
-            All.Add(V);
+            var VehicleListItem = new NativeListItem<object>("Vehicle : ", VehicleList.ToArray());
+            All.Add(VehicleListItem);
 
             var VDName = new NativeItem("Vehicle Spawn Name  : Dukes2");
             All.Add(VDName);
@@ -376,26 +376,26 @@ namespace MilitaryTrailer
             All.Add(PuchaseV);
  
 
-            List<object> STlist = new List<object>();
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
+            List<object> VehicleList2 = new List<object>();
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
 
  
-            var emptyspacing = new NativeItem("-----------------------------------------------------------");
-            All.Add(emptyspacing);
+            var Separator = new NativeItem("-----------------------------------------------------------");
+            All.Add(Separator);
 
-            var EVSN = new NativeItem("Enter Vehicle Name");
-            All.Add(EVSN);
+            var SearchForVehicles = new NativeItem("Enter Vehicle Name");
+            All.Add(SearchForVehicles);
 
-            var V2 = new NativeListItem<object>("Vehicle : ", STlist.ToArray());
-            All.Add(V2);
+            var VehicleListItem2 = new NativeListItem<object>("Vehicle : ", VehicleList2.ToArray());
+            All.Add(VehicleListItem2);
  
-            var EVST = new NativeItem("Search Term  : NULL");
-            All.Add(EVST);
+            var LastSearch = new NativeItem("Search Term  : NULL");
+            All.Add(LastSearch);
 
             var VDName2 = new NativeItem("Vehicle Spawn Name  : NULL");
             All.Add(VDName2);
@@ -408,26 +408,26 @@ namespace MilitaryTrailer
 
  
 
-            V.ItemChanged += (sender, item) =>
+            VehicleListItem.ItemChanged += (sender, item) =>
             {
                 try
                 {
-                    string[] split = { " = ", "," };
+                    string[] separators = { " = ", "," };
 
-                    string[] finalsplit = LogList[V.SelectedIndex].ToString().Split(split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = VehicleList[VehicleListItem.SelectedIndex].ToString().Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
-                    for (int i = 0; i < finalsplit.Length; i++)
+                    for (int i = 0; i < words.Length; i++)
                     {
 
-                        Price = finalsplit[1];
+                        Price = words[1];
 
-                        Model = finalsplit[2];
+                        Model = words[2];
 
-                        man = finalsplit[0];
+                        VehicleFullName = words[0];
 
                         VDName.Title = "Vehicle Spawn Name : " + Model;
 
-                        VName.Title = "Vehicle Full Name  : " + man;
+                        VName.Title = "Vehicle Full Name  : " + VehicleFullName;
 
                         PuchaseV.Title = "Purchase Vehicle : " + Price;
  
@@ -439,26 +439,26 @@ namespace MilitaryTrailer
 
             };
 
-            V2.ItemChanged += (sender, item) =>
+            VehicleListItem2.ItemChanged += (sender, item) =>
             {
                 try
                 {
-                    string[] split = { " = ", "," };
+                    string[] separators = { " = ", "," };
 
-                    string[] finalsplit = STlist[V2.SelectedIndex].ToString().Split(split, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = VehicleList2[VehicleListItem2.SelectedIndex].ToString().Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
-                    for (int i = 0; i < finalsplit.Length; i++)
+                    for (int i = 0; i < words.Length; i++)
                     {
 
-                        Price2 = finalsplit[1];
+                        Price2 = words[1];
 
-                        Model2 = finalsplit[2];
+                        Model2 = words[2];
 
-                        man = finalsplit[0];
+                        VehicleFullName = words[0];
 
                         VDName2.Title = "Vehicle Spawn Name : " + Model2;
 
-                        VName2.Title = "Vehicle Full Name  : " + man;
+                        VName2.Title = "Vehicle Full Name  : " + VehicleFullName;
 
                         PuchaseV2.Title = "Purchase Vehicle : " + Price2;
                     }
@@ -470,11 +470,11 @@ namespace MilitaryTrailer
             
  
 
-            EVSN.Activated += (sender, item) =>
+            SearchForVehicles.Activated += (sender, item) =>
             {
                 try
                 {
-                    M = int.Parse(Price);
+                    ParsedPrice = int.Parse(Price);
                 }
                 catch (Exception E)
                 {
@@ -485,9 +485,9 @@ namespace MilitaryTrailer
                 try
                 {
 
-                    if (STlist.Count > 0)
+                    if (VehicleList2.Count > 0)
                     {
-                        STlist.Clear();
+                        VehicleList2.Clear();
                     }
 
                     SearchTerm = Game.GetUserInput(32);
@@ -496,14 +496,14 @@ namespace MilitaryTrailer
 
                     bool foundsomething = false;
 
-                    foreach (string line in logFile)
+                    foreach (string line in VehicleLines)
                     {
  
 
                         if (line.ToUpper().Contains(SearchTerm))
                         {
                             UI.Notify("Found Match");
-                            STlist.Add(line);
+                            VehicleList2.Add(line);
                             foundsomething = true;
                         }
                     }
@@ -512,14 +512,14 @@ namespace MilitaryTrailer
                     {
                         UI.Notify("Found No Match");
 
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
                     }
-                    V2.Items = new List<object>(STlist);
+                    VehicleListItem2.Items = new List<object>(VehicleList2);
                 }
                 catch (Exception E)
                 {
@@ -535,7 +535,7 @@ namespace MilitaryTrailer
             {
                 try
                 {
-                    M = int.Parse(Price2);
+                    ParsedPrice = int.Parse(Price2);
                 }
                 catch (Exception E)
                 {
@@ -543,11 +543,11 @@ namespace MilitaryTrailer
 
                 }
 
-                if (Game.Player.Money > M)
+                if (Game.Player.Money > ParsedPrice)
                 {
                     try
                     {
-                        Game.Player.Money = Game.Player.Money - (int)M;
+                        Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
 
                         World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 
@@ -571,7 +571,7 @@ namespace MilitaryTrailer
 
                 try
                 {
-                    M = int.Parse(Price);
+                    ParsedPrice = int.Parse(Price);
                 }
                 catch (Exception E)
                 {
@@ -579,11 +579,11 @@ namespace MilitaryTrailer
 
                 }
 
-                if (Game.Player.Money > M)
+                if (Game.Player.Money > ParsedPrice)
                 {
                     try
                     {
-                        Game.Player.Money = Game.Player.Money - (int)M;
+                        Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
 
                         World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
 

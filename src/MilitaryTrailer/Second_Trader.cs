@@ -604,29 +604,29 @@ namespace MilitaryTrailer
 
             #endregion
 
-            List<object> LogList = new List<object>();
-            string[] logFile = System.IO.File.ReadAllLines(@"scripts/HKHModHelper/AllVehicles.ini");
+            List<object> VehicleList = new List<object>();
+            string[] VehicleLines = System.IO.File.ReadAllLines(@"scripts/HKHModHelper/AllVehicles.ini");
 
 
-            foreach (string line in logFile)
+            foreach (string line in VehicleLines)
             {
-                LogList.Add(line);
+                VehicleList.Add(line);
             }
 
             LoadIniFile(@"scripts/HKHModHelper/AllVehicles.ini");
-            List<object> VehicleParamlist = new List<object>();
-            VehicleParamlist.Add("None");
-            VehicleParamlist.Add("Super");
-            VehicleParamlist.Add("Sport");
-            VehicleParamlist.Add("Armoured");
-            VehicleParamlist.Add("SportClassic");
-            VehicleParamlist.Add("Compact");
-            VehicleParamlist.Add("Coupe");
-            VehicleParamlist.Add("Bikes");
-            VehicleParamlist.Add("Offroad");
-            VehicleParamlist.Add("Sedan");
-            VehicleParamlist.Add("Suv");
-            VehicleParamlist.Add("Vans");
+            List<object> VehicleType = new List<object>();
+            VehicleType.Add("None");
+            VehicleType.Add("Super");
+            VehicleType.Add("Sport");
+            VehicleType.Add("Armoured");
+            VehicleType.Add("SportClassic");
+            VehicleType.Add("Compact");
+            VehicleType.Add("Coupe");
+            VehicleType.Add("Bikes");
+            VehicleType.Add("Offroad");
+            VehicleType.Add("Sedan");
+            VehicleType.Add("Suv");
+            VehicleType.Add("Vans");
 
 
 
@@ -634,8 +634,8 @@ namespace MilitaryTrailer
             vehicleMenu.AddSubMenu(All);
             modLemonUIObjectPool.Add(All);
             #region Selected Vehicle
-            NativeListItem<object> V = new NativeListItem<object>("Vehicle : ", LogList.ToArray());
-            All.Add(V);
+            NativeListItem<object> VehicleListItem = new NativeListItem<object>("Vehicle : ", VehicleList.ToArray());
+            All.Add(VehicleListItem);
             NativeItem VDName = new NativeItem("Vehicle Spawn Name  : Dukes2");
             All.Add(VDName);
             NativeItem VName = new NativeItem("Vehicle Full Name  : Imponte Dukes");
@@ -645,21 +645,21 @@ namespace MilitaryTrailer
             #endregion
             #region Search for Vehilces
             //create list to put in veh search list
-            List<object> STlist = new List<object>();
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
-            STlist.Add("NULL");
+            List<object> VehicleList2 = new List<object>();
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
+            VehicleList2.Add("NULL");
 
             //search for vehilces 
-            NativeItem SeparatorB = new NativeItem("-----------------------------------------------------------");
-            All.Add(SeparatorB);
+            NativeItem Separator = new NativeItem("-----------------------------------------------------------");
+            All.Add(Separator);
             NativeItem SearchForVehicles = new NativeItem("Enter Vehicle Name");
             All.Add(SearchForVehicles);
-            NativeListItem<object> V2 = new NativeListItem<object>("Vehicle : ", STlist.ToArray());
-            All.Add(V2);
+            NativeListItem<object> VehicleListItem2 = new NativeListItem<object>("Vehicle : ", VehicleList2.ToArray());
+            All.Add(VehicleListItem2);
             NativeItem LastSearch = new NativeItem("Search Term  : NULL");
             All.Add(LastSearch);
 
@@ -670,22 +670,22 @@ namespace MilitaryTrailer
             NativeItem PuchaseV2 = new NativeItem("Purchase Vehicle : NULL");
             All.Add(PuchaseV2);
             #endregion
-            V.ItemChanged += (sender, item) =>
+            VehicleListItem.ItemChanged += (sender, item) =>
             {
                 try
                 {
 
 
 
-                    string[] parameters = { " = ", "," };
+                    string[] separators = { " = ", "," };
 
-                    string[] target = LogList[V.SelectedIndex].ToString().Split(parameters, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = VehicleList[VehicleListItem.SelectedIndex].ToString().Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
-                    for (int i = 0; i < target.Length; i++)
+                    for (int i = 0; i < words.Length; i++)
                     {
-                        Price = target[1];
-                        Model = target[2];
-                        VehicleFullName = target[0];
+                        Price = words[1];
+                        Model = words[2];
+                        VehicleFullName = words[0];
                         VDName.Title = "Vehicle Spawn Name : " + Model;
                         VName.Title = "Vehicle Full Name  : " + VehicleFullName;
                         PuchaseV.Title = "Purchase Vehicle : " + Price;
@@ -705,22 +705,22 @@ namespace MilitaryTrailer
 
             };
 
-            V2.ItemChanged += (sender, item) =>
+            VehicleListItem2.ItemChanged += (sender, item) =>
             {
                 try
                 {
 
 
 
-                    string[] parameters = { " = ", "," };
+                    string[] separators = { " = ", "," };
 
-                    string[] target = STlist[V2.SelectedIndex].ToString().Split(parameters, StringSplitOptions.RemoveEmptyEntries);
+                    string[] words = VehicleList2[VehicleListItem2.SelectedIndex].ToString().Split(separators, StringSplitOptions.RemoveEmptyEntries);
 
-                    for (int i = 0; i < target.Length; i++)
+                    for (int i = 0; i < words.Length; i++)
                     {
-                        Price2 = target[1];
-                        Model2 = target[2];
-                        VehicleFullName = target[0];
+                        Price2 = words[1];
+                        Model2 = words[2];
+                        VehicleFullName = words[0];
                         VDName2.Title = "Vehicle Spawn Name : " + Model2;
                         VName2.Title = "Vehicle Full Name  : " + VehicleFullName;
                         PuchaseV2.Title = "Purchase Vehicle : " + Price2;
@@ -754,9 +754,9 @@ namespace MilitaryTrailer
                 try
                 {
 
-                    if (STlist.Count > 0)
+                    if (VehicleList2.Count > 0)
                     {
-                        STlist.Clear();
+                        VehicleList2.Clear();
                     }
 
                     SearchTerm = Game.GetUserInput(32);
@@ -765,12 +765,12 @@ namespace MilitaryTrailer
 
                     bool found = false;
 
-                    foreach (string s in logFile)
+                    foreach (string s in VehicleLines)
                     {
                         if (s.ToUpper().Contains(SearchTerm))
                         {
                             UI.Notify("Found Match");
-                            STlist.Add(s);
+                            VehicleList2.Add(s);
                             found = true;
                         }
                     }
@@ -778,15 +778,15 @@ namespace MilitaryTrailer
                     if (!found)
                     {
                         UI.Notify("Found No Match");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
-                        STlist.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
+                        VehicleList2.Add("NULL");
                     }
 
-                    V2.Items = new List<object>(STlist);
+                    VehicleListItem2.Items = new List<object>(VehicleList2);
 
                 }
                 catch (Exception)
