@@ -115,11 +115,11 @@ namespace MilitaryTrailer
             DrawBlip();
             SetupVehicles();
 
-            var Mods = new HKHModHelperNew.WeaponMenuSetup();
+            var ModHelper = new HKHModHelperNew.WeaponMenuSetup();
 
-            var Weapon = new List<NativeMenu>();
+            var WeaponsMenuList = new List<NativeMenu>();
 
-            Mods.SetupWeapons(modLemonUIObjectPool, weaponsMenu,Weapon);
+            ModHelper.SetupWeapons(modLemonUIObjectPool, weaponsMenu,WeaponsMenuList);
        
             SetupBribes();
             setupmissions();
@@ -525,17 +525,17 @@ namespace MilitaryTrailer
         }
         public Model RequestModel(string Name)
         {
-            var NameHash = new Model(Name);
-            NameHash.Request(250);
-            if (NameHash.IsInCdImage && NameHash.IsValid)
+            var model = new Model(Name);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!NameHash.IsLoaded) Script.Wait(50);
-                return NameHash;
+                while (!model.IsLoaded) Script.Wait(50);
+                return model;
             }
             else
             {
-                NameHash.MarkAsNoLongerNeeded();
-                return NameHash;
+                model.MarkAsNoLongerNeeded();
+                return model;
             }
         }
 
@@ -551,19 +551,19 @@ namespace MilitaryTrailer
             }
         }
 
-        public Model RequestModel(PedHash Prop)
+        public Model RequestModel(PedHash pedHash)
         {
-            var NameHash = new Model(Prop);
-            NameHash.Request(250);
-            if (NameHash.IsInCdImage && NameHash.IsValid)
+            var model = new Model(pedHash);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!NameHash.IsLoaded) Script.Wait(50);
-                return NameHash;
+                while (!model.IsLoaded) Script.Wait(50);
+                return model;
             }
             else
             {
-                NameHash.MarkAsNoLongerNeeded();
-                return NameHash;
+                model.MarkAsNoLongerNeeded();
+                return model;
             }
         }
 

@@ -39,20 +39,20 @@ namespace MilitaryTrailer
         //Command Side
         public string MarkerColorString = "Blue";
         public Color MarkerColor;
-        public Model RequestModel(PedHash Prop)
+        public Model RequestModel(PedHash pedHash)
         {
-            Model Model = new Model(Prop);
-            Model.Request(250);
-            if (Model.IsInCdImage && Model.IsValid)
+            Model model = new Model(pedHash);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!Model.IsLoaded)
+                while (!model.IsLoaded)
                     Script.Wait(50);
-                return Model;
+                return model;
             }
             else
             {
-                Model.MarkAsNoLongerNeeded();
-                return Model;
+                model.MarkAsNoLongerNeeded();
+                return model;
             }
         }
         public Vector3 GunLockerMarker = new Vector3(209.179f, 5162.07f, -87.000f);
@@ -98,7 +98,7 @@ namespace MilitaryTrailer
             WeaponMenuSetup ModHelper = new WeaponMenuSetup();
             ModHelper.SetupWeapons(modLemonUIObjectPool, weaponsMenu, new List<NativeMenu>());
         }
-        private void LoadIniFile2(string iniName)
+        private void LoadMarkerColor(string iniName)
         {
 
             try

@@ -67,17 +67,17 @@ namespace MilitaryTrailer
 
         public Model RequestModel(string Name)
         {
-            Model hash = new Model(Name);
-            hash.Request(250);
-            if (hash.IsInCdImage && hash.IsValid)
+            Model model = new Model(Name);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!hash.IsLoaded) Wait(50);
-                return hash;
+                while (!model.IsLoaded) Wait(50);
+                return model;
             }
             else
             {
-                hash.MarkAsNoLongerNeeded();
-                return hash;
+                model.MarkAsNoLongerNeeded();
+                return model;
             }
         }
 
@@ -191,20 +191,20 @@ namespace MilitaryTrailer
 
         private void setupmissions()
         {
-            var murders = new NativeMenu("Military Trader", "Assassination Missions");
-            Missions.AddSubMenu(murders);
-            modLemonUIObjectPool.Add(murders);
+            var Assassination = new NativeMenu("Military Trader", "Assassination Missions");
+            Missions.AddSubMenu(Assassination);
+            modLemonUIObjectPool.Add(Assassination);
 
 
             var Mission1 = new NativeItem("Mission 1: pay out = 25000");
-            murders.Add(Mission1);
+            Assassination.Add(Mission1);
 
             var Mission2 = new NativeItem("Mission 1: pay out = 100000");
-            murders.Add(Mission2);
+            Assassination.Add(Mission2);
 
 
             var Mission3 = new NativeItem("Mission 1: pay out = 250000");
-            murders.Add(Mission3);
+            Assassination.Add(Mission3);
 
             Mission1.Activated += (sender, item) =>
             {

@@ -20,7 +20,7 @@ namespace MilitaryTrailer
         #region GTATrade
         public static Vector3 Agent = new Vector3(-947.125f, -3446.450f, 14.000f); //The vector I use to spawn the first ped
 
-        public static Vector3 vehicle = new Vector3(-947.690f, -3447.860f, 14.000f); //The vector I use to spawn the trader's vehicle
+        public static Vector3 VehiclePosition = new Vector3(-947.690f, -3447.860f, 14.000f); //The vector I use to spawn the trader's vehicle
 
 
         LemonUI.ObjectPool modLemonUIObjectPool;
@@ -61,36 +61,36 @@ namespace MilitaryTrailer
 
         public Model RequestModel(string Name)
         {
-            Model X = new Model(Name);
-            X.Request(250);
-            if (X.IsInCdImage && X.IsValid)
+            Model model = new Model(Name);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!X.IsLoaded) Wait(50);
-                return X;
+                while (!model.IsLoaded) Wait(50);
+                return model;
             }
             else
             {
-                X.MarkAsNoLongerNeeded();
-                return X;
+                model.MarkAsNoLongerNeeded();
+                return model;
 
             }
 
 
         }
 
-        public Model RequestModel(PedHash Prop)
+        public Model RequestModel(PedHash pedHash)
         {
-            Model X = new Model(Prop);
-            X.Request(250);
-            if (X.IsInCdImage && X.IsValid)
+            Model model = new Model(pedHash);
+            model.Request(250);
+            if (model.IsInCdImage && model.IsValid)
             {
-                while (!X.IsLoaded) Script.Wait(50);
-                return X;
+                while (!model.IsLoaded) Script.Wait(50);
+                return model;
             }
             else
             {
-                X.MarkAsNoLongerNeeded();
-                return X;
+                model.MarkAsNoLongerNeeded();
+                return model;
 
             }
 
@@ -181,10 +181,10 @@ namespace MilitaryTrailer
             DrawBlip();
             #region Weapons Trader Setup
             SetupVehicles();
-            WeaponMenuSetup Test = new WeaponMenuSetup();
+            WeaponMenuSetup ModHelper = new WeaponMenuSetup();
 
             List<NativeMenu> WeaponsMenuList = new List<NativeMenu>();
-            Test.SetupWeapons(modLemonUIObjectPool, weaponsMenu, WeaponsMenuList);
+            ModHelper.SetupWeapons(modLemonUIObjectPool, weaponsMenu, WeaponsMenuList);
 
             #endregion
             #region Add Bribes setup
@@ -233,25 +233,25 @@ namespace MilitaryTrailer
         #region Missions
         private void setupmissions()
         {
-            NativeMenu Missions1 = new NativeMenu("Military Trader", "Assassination Missions");
-            this.Missions.AddSubMenu(Missions1);
-            modLemonUIObjectPool.Add(Missions1);
+            NativeMenu Assassination = new NativeMenu("Military Trader", "Assassination Missions");
+            this.Missions.AddSubMenu(Assassination);
+            modLemonUIObjectPool.Add(Assassination);
             //pay out = 25K
-            NativeItem Mission1_A = new NativeItem("Mission 1: pay out = 25000");
+            NativeItem Mission1 = new NativeItem("Mission 1: pay out = 25000");
 
-            Missions1.Add(Mission1_A);
+            Assassination.Add(Mission1);
 
             //pay out = 100K
-            NativeItem Mission1_B = new NativeItem("Mission 1: pay out = 100000");
+            NativeItem Mission2 = new NativeItem("Mission 1: pay out = 100000");
 
-            Missions1.Add(Mission1_B);
+            Assassination.Add(Mission2);
 
             //pay out = 250K
-            NativeItem Mission1_C = new NativeItem("Mission 1: pay out = 250000");
+            NativeItem Mission3 = new NativeItem("Mission 1: pay out = 250000");
 
-            Missions1.Add(Mission1_C);
+            Assassination.Add(Mission3);
 
-            Mission1_A.Activated += (sender, item) =>
+            Mission1.Activated += (sender, item) =>
             {
                 if (Enemy != null)
                 {
@@ -267,7 +267,7 @@ namespace MilitaryTrailer
                 GTA.UI.Notify("Agent 14: OK i got an easy target, $25000 pay out");
                 Chooseenemynum = 1;
             };
-            Mission1_B.Activated += (sender, item) =>
+            Mission2.Activated += (sender, item) =>
             {
                 if (Enemy != null)
                 {
@@ -284,7 +284,7 @@ namespace MilitaryTrailer
                 GTA.UI.Notify("Agent 14: OK i got an easy target, $100000 pay out");
                 Chooseenemynum = 2;
             };
-            Mission1_C.Activated += (sender, item) =>
+            Mission3.Activated += (sender, item) =>
             {
                 if (Enemy != null)
                 {
@@ -2200,7 +2200,7 @@ namespace MilitaryTrailer
                 ClayPed.BlockPermanentEvents = true;
                 ClayPed.RelationshipGroup = 1;
 
-                VehicleSpawned = World.CreateVehicle(new Model(VehicleHash.Insurgent), vehicle);
+                VehicleSpawned = World.CreateVehicle(new Model(VehicleHash.Insurgent), VehiclePosition);
                 createdPed = true;
             }
             if (World.GetDistance(Game.Player.Character.Position, Agent) > 101f && createdPed)
