@@ -45,13 +45,14 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
-        public void RightShowsTheCatalogueSecondLineAndPurchaseBuysIt(string script)
+        public void PurchaseBeforeAPickBuysNothingAndRightShowsTheCatalogueSecondLineThatPurchaseBuys(string script)
         {
-            string output = AtMenu(script, All, "money 215001", "key Right", "key Down Down Down Enter", "status");
+            string output = AtMenu(script, All, "money 215001", "key Down Down Down Enter", "key Up Up Up Right", "key Down Down Down Enter", "status");
 
             Assert.Contains("  > Vehicle : < Imponte Phoenix = 215000,phoenix >\n    Vehicle Spawn Name : phoenix\n    Vehicle Full Name  : Imponte Phoenix\n"
                 + "    Purchase Vehicle : 215000\n", output);
             Assert.Contains("[notify] Agent 14: Have fun with your new, ~g~phoenix", output);
+            Assert.Equal(1, Count(output, "Have fun"));
             Assert.Contains(" money 1 ", output);
             Assert.Contains("vehicle phoenix at ", output);
         }
@@ -95,13 +96,17 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
-        public void SearchWithNoMatchEmptiesTheSecondList(string script)
+        public void SearchWithNoMatchEmptiesTheSecondListWhoseNullEntryBuysNothing(string script)
         {
-            string output = AtMenu(script, All, "key Down Down Down Down Down Enter", "pegassi", "key Enter", "zentorno and more", "key Down Right");
+            string output = AtMenu(script, All, "money 1000000", "key Down Down Down Down Down Enter", "pegassi", "key Down Right", "key Up Enter",
+                "zentorno and more", "key Down Right", "key Down Down Down Down Enter", "status");
 
             Assert.Contains("[notify] Search Term : PEGASSI\n[notify] Found Match\n[notify] Found Match\n[notify] Found Match\n", output);
             Assert.Contains("[notify] Search Term : ZENTORNO AND MORE\n[notify] Found No Match\n", output);
-            Assert.Contains("  > Vehicle : < NULL >\n", output);
+            Assert.Contains("  > Vehicle : < NULL >\n    Search Term  : NULL\n    Vehicle Spawn Name : NULL\n    Vehicle Full Name  : NULL\n"
+                + "    Purchase Vehicle : NULL\n", output);
+            Assert.DoesNotContain("Have fun", output);
+            Assert.Contains(" money 1000000 ", output);
         }
     }
 }

@@ -435,6 +435,11 @@ namespace MilitaryTrailer
                 }
                 catch
                 {
+                    Price = "000";
+                    Model = "";
+                    VDName.Title = "Vehicle Spawn Name : NULL";
+                    VName.Title = "Vehicle Full Name  : NULL";
+                    PuchaseV.Title = "Purchase Vehicle : NULL";
                 }
 
             };
@@ -465,6 +470,11 @@ namespace MilitaryTrailer
                 }
                 catch
                 {
+                    Price2 = "000";
+                    Model2 = "";
+                    VDName2.Title = "Vehicle Spawn Name : NULL";
+                    VName2.Title = "Vehicle Full Name  : NULL";
+                    PuchaseV2.Title = "Purchase Vehicle : NULL";
                 }
             };
             
@@ -547,11 +557,11 @@ namespace MilitaryTrailer
                 {
                     try
                     {
-                        Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
-
-                        World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-
-                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model2);
+                        if (World.CreateVehicle(RequestModel(Model2), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f))) != null)
+                        {
+                            Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
+                            UI.Notify("Agent 14: Have fun with your new, ~g~" + Model2);
+                        }
  
                     }
                     catch (Exception E)
@@ -583,11 +593,11 @@ namespace MilitaryTrailer
                 {
                     try
                     {
-                        Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
-
-                        World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f)));
-
-                        UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
+                        if (World.CreateVehicle(RequestModel(Model), Game.Player.Character.GetOffsetInWorldCoords(new Vector3(0f, 25f, 0f))) != null)
+                        {
+                            Game.Player.Money = Game.Player.Money - (int)ParsedPrice;
+                            UI.Notify("Agent 14: Have fun with your new, ~g~" + Model);
+                        }
 
                     }
                     catch (Exception E)

@@ -39,8 +39,13 @@ namespace GTA
             return ped;
         }
 
+        // As SHVDN 2 does, no vehicle comes of a model the game does not have.
         public static Vehicle CreateVehicle(Model model, Vector3 position)
         {
+            if (!model.IsValid)
+            {
+                return null;
+            }
             Vehicle vehicle = new Vehicle { Model = model, Position = position };
             Vehicles.Add(vehicle);
             return vehicle;
