@@ -18,6 +18,7 @@ namespace MilitaryTrader.Tests
         {
             string[] status = Statuses(AtMenu(script, player.Concat(new[] { "money 1001", "key Enter", "key Down Down Down Down Enter", "status" }).ToArray()));
 
+            Assert.Contains("[menu] Military Trader - Bribes\n  > Player >\n[", status[0]);
             Assert.Contains("[notify] Agent 14: 1 star = $200\n[notify] Agent 14: 2 star = $2,500\n[notify] Agent 14: 3 star = $10,000\n"
                 + "[notify] Agent 14: 4 star = $100,000\n[notify] Agent 14: 5 star = $3,000,000", status[0]);
             Assert.Contains("[notify] Agent 14: Here you go , i hope it fits", status[0]);

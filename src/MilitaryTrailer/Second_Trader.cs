@@ -311,7 +311,6 @@ namespace MilitaryTrailer
 
             NativeMenu NearbyPlayerBribes = new NativeMenu("Military Trader", "Player");
             this.Bribes.AddSubMenu(NearbyPlayerBribes);
-            Bribes.AddSubMenu(NearbyPlayerBribes);
             modLemonUIObjectPool.Add(NearbyPlayerBribes);
 
             NativeItem WantedLevelInfo = new NativeItem("Clear Wanted Level Prices");
