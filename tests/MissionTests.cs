@@ -9,12 +9,13 @@ namespace MilitaryTrader.Tests
         [InlineData("MilitaryTraderScript")]
         [InlineData("Second_Trader")]
         [InlineData("MobileTrader")]
-        public void KillingTheFirstTargetPays25000AndRemovesItsBlip(string script)
+        public void ANewMissionDeletesTheOldTargetAndKillingTheFirstPays25000AndRemovesItsBlip(string script)
         {
-            string[] status = Statuses(AtMenu(script, "key Enter", "key Enter", "key Enter", "status", "goto -486.84 263 83", "kill", "wait 1", "status"));
+            string[] status = Statuses(AtMenu(script, "key Enter", "key Enter", "key Down Enter", "key Up Enter", "status", "goto -486.84 263 83", "kill", "wait 1", "status"));
 
             Assert.Contains("[notify] Agent 14: OK i got an easy target, $25000 pay out", status[0]);
             Assert.Contains("ped -1111799518 at (-486.84, 263, 83) task wander alive True", status[1]);
+            Assert.DoesNotContain("ped -1111799518 at (-1715.58, -219.9, 57.94)", status[1]);
             Assert.Contains(" Red at (-486.84, 263, 83)", status[1]);
             Assert.Contains("[notify] Agent 14: right, job done here is your cash", status[1]);
             Assert.StartsWith("(-486.84, 263, 83) money 25000 ", status[2]);

@@ -178,6 +178,7 @@ namespace MilitaryTrailer
                 {
 
                     Enemy.Remove();
+                    EnemyPed.Delete();
 
 
                 }
@@ -203,6 +204,7 @@ namespace MilitaryTrailer
                 {
 
                     Enemy.Remove();
+                    EnemyPed.Delete();
 
 
                 }
@@ -229,6 +231,7 @@ namespace MilitaryTrailer
                 {
 
                     Enemy.Remove();
+                    EnemyPed.Delete();
 
 
                 }

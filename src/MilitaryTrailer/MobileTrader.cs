@@ -212,6 +212,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
         
                 EnemyLoc = new Vector3(-486.84f, 263f, 83.0f);
@@ -243,6 +244,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
        
 
@@ -278,6 +280,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
 
                 EnemyLoc = new Vector3(-0.17f, -303.9f, 45.94f);

@@ -256,6 +256,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
                 EnemyLoc = new Vector3(-486.84f, 263, 83f);
                 EnemyPed = World.CreatePed(new Model(-1111799518), EnemyLoc);
@@ -272,6 +273,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
                 EnemyLoc = new Vector3(-1715.58f, -219.90f, 57.94f);
                 EnemyPed = World.CreatePed(new Model(-1111799518), EnemyLoc);
@@ -289,6 +291,7 @@ namespace MilitaryTrailer
                 if (Enemy != null)
                 {
                     Enemy.Remove();
+                    EnemyPed.Delete();
                 }
                 EnemyLoc = new Vector3(-0.17f, -303.90f, 45.94f);
                 EnemyPed = World.CreatePed(new Model(1825562762), EnemyLoc);
